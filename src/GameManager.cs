@@ -758,9 +758,9 @@ public class GameManager : MonoBehaviour
         timeText.text = minutes + ":" + Mathf.RoundToInt(seconds);
 
 
-        // Runs every frame while the value stays at 0, so barfull and the pause repeat until the
-        // meter is refilled.
-        if (hungerS.value == 0f)
+        // Runs once when the meter reaches its limit; the faint flag holds it off until the meter is
+        // refilled (wheneat, whentoilet, whencoffee).
+        if (hungerS.value == 0f && !hungerfaint)
         {
             print(hungerS.value);
             uiManage.barfull();
@@ -772,7 +772,7 @@ public class GameManager : MonoBehaviour
             Time.timeScale = 0f;
         }
 
-        if (toiletS.value == 1f)
+        if (toiletS.value == 1f && !toiletfaint)
         {
             uiManage.barfull();
             uiManage.fillbarText.text = "'“如果人们继续忽视上厕所的冲动，他们会患上便秘”, \n “当你需要的时候一定要去厕所。”";
@@ -781,7 +781,7 @@ public class GameManager : MonoBehaviour
             Time.timeScale = 0f;
         }
 
-        if (coffeeS.value == 0f)
+        if (coffeeS.value == 0f && !coffeefaint)
         {
             uiManage.barfull();
             uiManage.fillbarText.text = "医生说， \n “咖啡可以提高能量水平，让你更聪明” \n 请拿上杯子吧。";

@@ -1,0 +1,103 @@
+// The Unity player's part: it starts the game in "Menu", runs frames at a fixed step and turns typed
+// lines into what a player does.
+using System;
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Game
+{
+    /// <summary>Seconds of one frame.</summary>
+    public const float FrameTime = 0.05f;
+
+    public static void Start()
+    {
+        Engine.Reset();
+        Scenes.Register();
+        PlayerPrefs.Load();
+        Engine.LoadScene("Menu");
+        Engine.Step(FrameTime);
+    }
+
+    public static void Wait(float seconds)
+    {
+        for (int i = (int)Math.Round(seconds / FrameTime); i > 0; i--) Engine.Step(FrameTime);
+    }
+
+    /// <summary>Runs one typed command; false once the player has quit.</summary>
+    public static bool Run(string line)
+    {
+        string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (w.Length == 0) return true;
+        string arg = w.Length > 1 ? string.Join(" ", w, 1, w.Length - 1) : null;
+        switch (w[0])
+        {
+            case "click": Click(arg); break;
+            case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "enter":
+            case "leave": Touch(w, w[0] == "enter"); break;
+            case "swipe": Swipe(arg); break;
+            case "axis": Input.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); break;
+            case "show": Show(arg); break;
+            case "prefs":
+                foreach (var kv in PlayerPrefs.All()) Console.WriteLine(kv.Key + "=" + kv.Value);
+                break;
+            case "quit": return false;
+            default: Console.WriteLine("unknown command: " + w[0]); break;
+        }
+        return !Application.isQuitting;
+    }
+
+    static void Click(string name)
+    {
+        GameObject go = GameObject.Find(name ?? "");
+        Button b = go == null ? null : go.GetComponent<Button>();
+        if (b == null || !b.enabled)
+        {
+            Console.WriteLine("[host] no button to click: " + name);
+            return;
+        }
+        EventSystem.current.currentSelectedGameObject = go;
+        b.onClick.Invoke();
+        Engine.Step(FrameTime);
+    }
+
+    static void Touch(string[] w, bool enter)
+    {
+        GameObject target = w.Length > 1 ? GameObject.Find(w[1]) : null;
+        GameObject by = w.Length > 2 ? GameObject.Find(w[2]) : GameObject.FindWithTag("Player");
+        if (target == null || by == null)
+        {
+            Console.WriteLine("[host] no active object: " + (target == null ? (w.Length > 1 ? w[1] : "") : w[2]));
+            return;
+        }
+        Engine.Trigger(target, by, enter);
+        Engine.Step(FrameTime);
+    }
+
+    static void Swipe(string direction)
+    {
+        Vector2 d = direction == "left" ? new Vector2(-200, 0) : direction == "right" ? new Vector2(200, 0)
+            : direction == "up" ? new Vector2(0, 200) : new Vector2(0, -200);
+        var start = new Vector2(500, 500);
+        Input.QueueTouches(
+            new[] { new Touch { fingerId = 1, position = start, phase = TouchPhase.Began } },
+            new[] { new Touch { fingerId = 1, position = new Vector2(start.x + d.x, start.y + d.y), phase = TouchPhase.Moved } },
+            new[] { new Touch { fingerId = 1, position = new Vector2(start.x + d.x, start.y + d.y), phase = TouchPhase.Ended } });
+        Wait(3 * FrameTime);
+    }
+
+    static void Show(string name)
+    {
+        GameObject go = Engine.FindAny(name ?? "");
+        if (go == null)
+        {
+            Console.WriteLine("[host] no object: " + name);
+            return;
+        }
+        Console.WriteLine($"{go.name} active={go.activeInHierarchy} position={go.transform.position} rotation={go.transform.eulerAngles}");
+        foreach (Component c in go.GetComponents<Component>())
+            if (!(c is Transform)) Console.WriteLine("  " + c);
+    }
+}

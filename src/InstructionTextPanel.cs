@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The instruction text panel that InstructionButton refers to.
+/// </summary>
+public class InstructionTextPanel : MonoBehaviour
+{
+}
