@@ -17,12 +17,20 @@ public static class Game
         Scenes.Register();
         PlayerPrefs.Load();
         Engine.LoadScene("Menu");
+        Frame();
+    }
+
+    /// <summary>One frame; when it loads a scene, one more, so the new scene has started.</summary>
+    static void Frame()
+    {
+        int loads = Engine.sceneLoads;
         Engine.Step(FrameTime);
+        if (Engine.sceneLoads != loads) Engine.Step(FrameTime);
     }
 
     public static void Wait(float seconds)
     {
-        for (int i = (int)Math.Round(seconds / FrameTime); i > 0; i--) Engine.Step(FrameTime);
+        for (int i = (int)Math.Round(seconds / FrameTime); i > 0; i--) Frame();
     }
 
     /// <summary>Runs one typed command; false once the player has quit.</summary>
@@ -55,12 +63,12 @@ public static class Game
         Button b = go == null ? null : go.GetComponent<Button>();
         if (b == null || !b.enabled)
         {
-            Console.WriteLine("[host] no button to click: " + name);
+            Console.WriteLine("[host] no clickable button: " + name);
             return;
         }
         EventSystem.current.currentSelectedGameObject = go;
         b.onClick.Invoke();
-        Engine.Step(FrameTime);
+        Frame();
     }
 
     static void Touch(string[] w, bool enter)
@@ -73,7 +81,7 @@ public static class Game
             return;
         }
         Engine.Trigger(target, by, enter);
-        Engine.Step(FrameTime);
+        Frame();
     }
 
     static void Swipe(string direction)

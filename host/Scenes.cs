@@ -74,7 +74,7 @@ public static class Scenes
         mm.menuPanel = Obj("MenuPanel", canvas);
         Btn("Play", mm.menuPanel, mm.Play);
         Btn("Setting", mm.menuPanel, mm.Setting);
-        Btn("Exit", mm.menuPanel, mm.Exit);
+        Btn("Exit", mm.menuPanel, mm.Exit, () => { mm.exitPanel.SetActive(true); mm.menuPanel.SetActive(false); });
         Btn("RateUs", mm.menuPanel, mm.RateUs);
         Btn("MoreGames", mm.menuPanel, mm.MoreGames);
         Btn("Vip", mm.menuPanel, mm.vipButton);
@@ -220,6 +220,7 @@ public static class Scenes
         ui.touchobj = Add<TouchObject>("TouchObject");
         ui.camshake = camera.GetComponent<CameraShake>();
         ui.gamemanager = gm;
+        gm.uiManage = ui;
         ui.player = pc;
         ui._levelManager = nlm;
 

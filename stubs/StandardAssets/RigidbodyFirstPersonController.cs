@@ -27,5 +27,7 @@ namespace UnityStandardAssets.Characters.FirstPerson
             Vector3 move = transform.forward * Input.GetAxis("Vertical") + transform.right * Input.GetAxis("Horizontal");
             transform.position = transform.position + move * (speed * Time.deltaTime);
         }
+    
+        public override string ToString() => $"RigidbodyFirstPersonController BuffTime={movementSettings.BuffTime:0.##}" + (enabled ? "" : " (disabled)");
     }
 }

@@ -28,6 +28,7 @@ namespace UnityEngine
 
         public static int frameCount { get; private set; }
         public static string sceneName { get; private set; }
+        public static int sceneLoads { get; private set; }
 
         /// <summary>Registers a scene: the action builds its objects in code.</summary>
         public static void RegisterScene(string name, Action build) => scenes[name] = build;
@@ -75,6 +76,7 @@ namespace UnityEngine
                 if (!go.keptOnLoad && go.transform.parent == null) Kill(go);
             EventSystems.EventSystem.current.currentSelectedGameObject = null;
             sceneName = name;
+            sceneLoads++;
             int first = objects.Count;
             building = true;
             try { scenes[name](); }
@@ -143,7 +145,9 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                // As in the engine, a script's exception is logged and the frame goes on.
+                Exception inner = e.InnerException;
+                Debug.LogError(inner.GetType().Name + ": " + inner.Message + " in " + m.GetType().Name + "." + name + "\n" + inner.StackTrace);
                 return null;
             }
         }
