@@ -46,7 +46,7 @@ public static class Game
             case "enter":
             case "leave": Touch(w, w[0] == "enter"); break;
             case "swipe": Swipe(arg); break;
-            case "axis": Input.SetAxis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture)); break;
+            case "axis": Input.SetAxis(string.Join(" ", w, 1, w.Length - 2), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture)); break;
             case "show": Show(arg); break;
             case "prefs":
                 foreach (var kv in PlayerPrefs.All()) Console.WriteLine(kv.Key + "=" + kv.Value);

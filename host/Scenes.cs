@@ -135,14 +135,15 @@ public static class Scenes
     static void GamePlay()
     {
         var clip = new AudioClip();
-        UIManage ui = Add<UIManage>("UIManage");
-        GameManager gm = Obj("GameManager", null, true, null, typeof(AudioSource), typeof(GameManager)).GetComponent<GameManager>();
-        gm.audioSource = gm.GetComponent<AudioSource>();
-        gm.btnClips = clip;
+        // Its Start sets timeScale to 1, so it comes before the two that pause for the intro.
         newLevelManagerForGameplay nlm = Obj("LevelManagerForGameplay", null, true, null, typeof(AudioSource), typeof(newLevelManagerForGameplay)).GetComponent<newLevelManagerForGameplay>();
         nlm.audioSource = nlm.GetComponent<AudioSource>();
         nlm.btnClips = clip;
         nlm.sentences = Texts("Mission of level", 26);
+        UIManage ui = Add<UIManage>("UIManage");
+        GameManager gm = Obj("GameManager", null, true, null, typeof(AudioSource), typeof(GameManager)).GetComponent<GameManager>();
+        gm.audioSource = gm.GetComponent<AudioSource>();
+        gm.btnClips = clip;
 
         // The mother, with her held items in PlayerController.objects.
         var player = Obj("Player", null, true, "Player", typeof(Animator), typeof(Collider), typeof(PlayerController),

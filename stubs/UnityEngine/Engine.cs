@@ -36,8 +36,7 @@ namespace UnityEngine
         /// <summary>Empties the world and time, for a fresh start.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in objects) go.destroyed = true;
-            objects.Clear(); destroyQueue.Clear(); invokes.Clear(); coroutines.Clear();
+            foreach (GameObject go in objects.ToArray()) Kill(go); destroyQueue.Clear(); invokes.Clear(); coroutines.Clear();
             pendingScene = null; frameCount = 0;
             Time.Reset();
             Input.Reset();
