@@ -39,6 +39,19 @@ public static class Game
         string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return true;
         string arg = w.Length > 1 ? string.Join(" ", w, 1, w.Length - 1) : null;
+        try
+        {
+            if (!Command(w, arg)) return false;
+        }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+        {
+            Console.WriteLine("[host] can't read: " + line);
+        }
+        return !Application.isQuitting;
+    }
+
+    static bool Command(string[] w, string arg)
+    {
         switch (w[0])
         {
             case "click": Click(arg); break;
@@ -52,9 +65,9 @@ public static class Game
                 foreach (var kv in PlayerPrefs.All()) Console.WriteLine(kv.Key + "=" + kv.Value);
                 break;
             case "quit": return false;
-            default: Console.WriteLine("unknown command: " + w[0]); break;
+            default: Console.WriteLine("[host] unknown command: " + w[0]); break;
         }
-        return !Application.isQuitting;
+        return true;
     }
 
     static void Click(string name)
@@ -80,7 +93,7 @@ public static class Game
             Console.WriteLine("[host] no active object: " + (target == null ? (w.Length > 1 ? w[1] : "") : w[2]));
             return;
         }
-        Engine.Trigger(target, by, enter);
+        if (!Engine.Trigger(target, by, enter)) Console.WriteLine("[host] no colliders to touch: " + target.name + " and " + by.name);
         Frame();
     }
 

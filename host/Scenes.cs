@@ -150,6 +150,7 @@ public static class Scenes
             typeof(RigidbodyFirstPersonController), typeof(checkPointScript));
         PlayerController pc = player.GetComponent<PlayerController>();
         pc.objects = Many("Held", 22, player);
+        foreach (GameObject item in pc.objects) item.AddComponent<Collider>();
         pc.objects[0].name = "DirtyFeeder";
         pc.objects[0].tag = "Feeder";
         pc.objects[1].name = "CleanFeeder";
@@ -303,7 +304,7 @@ public static class Scenes
         milk.foodMakeBar = foodMakeBar;
         level4 diaper = Obj("DiaperPickup", null, true, "level4", typeof(Collider), typeof(level4)).GetComponent<level4>();
         diaper.diaper1 = Obj("Diaper", diaper.gameObject, true, null, typeof(GradePoints));
-        painting paint = Obj("Painting", null, true, null, typeof(Renderer), typeof(painting)).GetComponent<painting>();
+        painting paint = Obj("Painting", null, true, null, typeof(Renderer), typeof(Collider), typeof(painting)).GetComponent<painting>();
         paint.materal = new Material("Painted");
         Obj("Brush", null, true, "brush", typeof(Collider));
 
@@ -324,10 +325,10 @@ public static class Scenes
         feet.foot6 = Many("FootSix", 1);
         feet.foot7 = Many("FootSeven", 1);
         var checkPoints = Obj("checkPointParent");
-        Obj("CheckPoint0", checkPoints, true, "checkPoint");
-        Obj("CheckPoint1", checkPoints, false, "checkPoint");
-        Obj("CheckPoint2", checkPoints, false, "checkPoint");
-        Obj("FinalPoint", checkPoints, false, "finalPoint");
+        Obj("CheckPoint0", checkPoints, true, "checkPoint", typeof(Collider));
+        Obj("CheckPoint1", checkPoints, false, "checkPoint", typeof(Collider));
+        Obj("CheckPoint2", checkPoints, false, "checkPoint", typeof(Collider));
+        Obj("FinalPoint", checkPoints, false, "finalPoint", typeof(Collider));
 
         // Doors, scenery and small parts.
         Obj("Door", null, true, null, typeof(Animator), typeof(Collider), typeof(DoorOpen));

@@ -227,15 +227,18 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Sends OnTriggerEnter or OnTriggerExit to both objects' scripts, each with the other's collider.</summary>
-        public static void Trigger(GameObject a, GameObject b, bool enter)
+        /// <summary>
+        /// Sends OnTriggerEnter or OnTriggerExit to both objects' scripts, each with the other's
+        /// collider; false when either is inactive or has no collider.
+        /// </summary>
+        public static bool Trigger(GameObject a, GameObject b, bool enter)
         {
-            if (!a.activeInHierarchy || !b.activeInHierarchy) return;
+            Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
+            if (!a.activeInHierarchy || !b.activeInHierarchy || ca == null || cb == null) return false;
             string method = enter ? "OnTriggerEnter" : "OnTriggerExit";
-            Collider ca = a.GetComponent<Collider>() ?? a.AddComponent<Collider>();
-            Collider cb = b.GetComponent<Collider>() ?? b.AddComponent<Collider>();
             foreach (MonoBehaviour m in a.GetComponents<MonoBehaviour>()) Call(m, method, cb);
             foreach (MonoBehaviour m in b.GetComponents<MonoBehaviour>()) Call(m, method, ca);
+            return true;
         }
     }
 
