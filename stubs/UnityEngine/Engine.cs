@@ -26,7 +26,8 @@ namespace UnityEngine
         static bool building;
         static string pendingScene;
 
-        public static int frameCount { get; private set; }
+        static int frameCount;
+
         public static string sceneName { get; private set; }
         public static int sceneLoads { get; private set; }
 
@@ -36,8 +37,12 @@ namespace UnityEngine
         /// <summary>Empties the world and time, for a fresh start.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in objects.ToArray()) Kill(go); destroyQueue.Clear(); invokes.Clear(); coroutines.Clear();
-            pendingScene = null; frameCount = 0;
+            foreach (GameObject go in objects.ToArray()) Kill(go);
+            destroyQueue.Clear();
+            invokes.Clear();
+            coroutines.Clear();
+            pendingScene = null;
+            frameCount = 0;
             Time.Reset();
             Input.Reset();
             Application.isQuitting = false;
