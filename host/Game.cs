@@ -102,10 +102,11 @@ public static class Game
         Vector2 d = direction == "left" ? new Vector2(-200, 0) : direction == "right" ? new Vector2(200, 0)
             : direction == "up" ? new Vector2(0, 200) : new Vector2(0, -200);
         var start = new Vector2(500, 500);
+        var end = new Vector2(start.x + d.x, start.y + d.y);
         Input.QueueTouches(
             new[] { new Touch { fingerId = 1, position = start, phase = TouchPhase.Began } },
-            new[] { new Touch { fingerId = 1, position = new Vector2(start.x + d.x, start.y + d.y), phase = TouchPhase.Moved } },
-            new[] { new Touch { fingerId = 1, position = new Vector2(start.x + d.x, start.y + d.y), phase = TouchPhase.Ended } });
+            new[] { new Touch { fingerId = 1, position = end, phase = TouchPhase.Moved } },
+            new[] { new Touch { fingerId = 1, position = end, phase = TouchPhase.Ended } });
         Wait(3 * FrameTime);
     }
 

@@ -177,19 +177,18 @@ namespace UnityEngine
             frameCount++;
             Time.Advance(dt);
             Input.NextFrame();
-            var behaviours = new List<Behaviour>();
+            var behaviours = new List<MonoBehaviour>();
             foreach (GameObject go in Objects())
                 if (go.activeInHierarchy)
                     foreach (Component c in go.components)
                         if (c is MonoBehaviour b && b.awoken) behaviours.Add(b);
-            foreach (Behaviour b in behaviours)
-                if (Live(b) && !b.started) { b.started = true; Call(b as MonoBehaviour, "Start"); }
+            foreach (MonoBehaviour b in behaviours)
+                if (Live(b) && !b.started) { b.started = true; Call(b, "Start"); }
             foreach (string phase in new[] { "FixedUpdate", "Update" })
-                foreach (Behaviour b in behaviours)
-                    if (Live(b) && b.started) Call(b as MonoBehaviour, phase);
+                foreach (MonoBehaviour b in behaviours)
+                    if (Live(b) && b.started) Call(b, phase);
             foreach (Timer t in invokes.ToArray())
             {
-                if (t.owner.destroyed) { invokes.Remove(t); continue; }
                 if (t.due > Time.time) continue;
                 if (t.rate > 0) t.due += t.rate; else invokes.Remove(t);
                 Call(t.owner, t.method);
@@ -197,10 +196,10 @@ namespace UnityEngine
             foreach (Coroutine co in coroutines.ToArray())
             {
                 if (!coroutines.Contains(co) || co.resumeFrame > frameCount || co.resumeAt > Time.time) continue;
-                if (co.owner.destroyed || !Advance(co)) coroutines.Remove(co);
+                if (!Advance(co)) coroutines.Remove(co);
             }
-            foreach (Behaviour b in behaviours)
-                if (Live(b) && b.started) Call(b as MonoBehaviour, "LateUpdate");
+            foreach (MonoBehaviour b in behaviours)
+                if (Live(b) && b.started) Call(b, "LateUpdate");
             EndOfFrame();
         }
 
@@ -222,14 +221,15 @@ namespace UnityEngine
                 }
             }
             destroyQueue.Clear();
-            invokes.RemoveAll(t => t.owner.destroyed);
-            coroutines.RemoveAll(co => co.owner.destroyed);
             if (pendingScene != null)
             {
                 string name = pendingScene;
                 pendingScene = null;
                 LoadScene(name);
             }
+            // After the load, so the unloaded scene's timers and coroutines go too.
+            invokes.RemoveAll(t => t.owner.destroyed);
+            coroutines.RemoveAll(co => co.owner.destroyed);
         }
 
         /// <summary>
