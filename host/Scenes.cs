@@ -312,7 +312,7 @@ public static class Scenes
         string[] pointTags = { "Point", "Point1", "Point2", "Point3", "Point4", "Point5" };
         for (int i = 0; i < pointTags.Length; i++)
             Obj("PickPoint" + i, null, true, pointTags[i], typeof(PickPointScript)).transform.position = new Vector3(5 * i + 5, 0, 5);
-        ArrowRotator arrow = Add<ArrowRotator>("Arrow");
+        ArrowRotator arrow = Add<ArrowRotator>("Arrow", player);
         arrow.FPoint = gm.finishPoint.gameObject;
         arrow.stepPoint = Obj("StepPoint", null, false);
         arrow.stepPoint.transform.position = new Vector3(-5, 0, 0);

@@ -381,17 +381,26 @@ public class GameplayTests
         Assert.Equal("很好，你做到了。", Text("InfoText"));
     }
 
-    [Fact]
-    public void TheArrowPointsAtTheFirstActivePointThenAtTheGoal()
+    /// <summary>The arrow stands where the mother stands and heads from her at the target.</summary>
+    static void AssertArrowPointsFromTheMotherAt(string target)
     {
-        Level(0);
+        Vector3 d = Obj(target).transform.position - Obj("Player").transform.position;
+        double heading = (System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI + 360) % 360;
+        Assert.Equal(Obj("Player").transform.position.ToString(), Obj("Arrow").transform.position.ToString());
+        Assert.Equal(heading, Obj("Arrow").transform.eulerAngles.y, 1);
+    }
+
+    [Fact]
+    public void TheArrowGoesWithTheMotherAndPointsAtTheFirstActivePointThenAtTheGoal()
+    {
+        Level(17);
         Do("click TextOK", "wait 0.1");
-        Assert.Equal(45f, Obj("Arrow").transform.eulerAngles.y, 1);
-        Do("enter Tap DirtyFeeder", "wait 0.1");
-        Assert.Equal(0f, Obj("Arrow").transform.eulerAngles.y, 1);
+        AssertArrowPointsFromTheMotherAt("PickPoint0");
+        Do("enter Tap DirtyFeeder", "wait 4", "enter MilkDispenser CleanFeeder", "wait 4", "enter Tap DirtyPacifier", "wait 4");
+        AssertArrowPointsFromTheMotherAt("FinishPoint");
         Level(1);
         Do("click TextOK", "wait 0.1");
-        Assert.Equal(270f, Obj("Arrow").transform.eulerAngles.y, 1);
+        AssertArrowPointsFromTheMotherAt("StepPoint");
     }
 
     [Fact]
