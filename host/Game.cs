@@ -103,11 +103,14 @@ public static class Game
             : direction == "up" ? new Vector2(0, 200) : new Vector2(0, -200);
         var start = new Vector2(500, 500);
         var end = new Vector2(start.x + d.x, start.y + d.y);
+        // The finger moves over two frames, both past the 100 pixels a swipe needs.
+        var past = new Vector2(start.x + d.x * 0.75f, start.y + d.y * 0.75f);
         Input.QueueTouches(
             new[] { new Touch { fingerId = 1, position = start, phase = TouchPhase.Began } },
+            new[] { new Touch { fingerId = 1, position = past, phase = TouchPhase.Moved } },
             new[] { new Touch { fingerId = 1, position = end, phase = TouchPhase.Moved } },
             new[] { new Touch { fingerId = 1, position = end, phase = TouchPhase.Ended } });
-        Wait(3 * FrameTime);
+        Wait(4 * FrameTime);
     }
 
     static void Show(string name)

@@ -44,9 +44,11 @@ public class DialogText : MonoBehaviour
     }
 
     /// <summary>
-    /// Advances before typing, so the first sentence is never typed by this method.
+    /// Advances before typing, so the first sentence is never typed by this method. A sentence
+    /// still being typed is stopped first, so its letters don't run into the next one.
     /// </summary>
     public void NextSentence() {
+        StopAllCoroutines();
         if (index <sentences.Length - 1)
         {
             index++;

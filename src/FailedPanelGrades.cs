@@ -15,9 +15,9 @@ public class FailedPanelGrades : MonoBehaviour
     public void OnEnable() {
         gradePoints.text = PlayerPrefs.GetInt("YourScore").ToString();
         highScore.text = PlayerPrefs.GetInt("Grade").ToString();
-        // Example: 125 seconds shows as 2:5, because seconds are not zero-padded.
+        // Example: 125 seconds shows as 2:05.
         float minutes = Mathf.Floor(GameManager.Myinstance.timeCount / 60);
         float seconds = GameManager.Myinstance.timeCount % 60;
-        time.text = minutes + ":" + Mathf.RoundToInt(seconds);
+        time.text = minutes + ":" + Mathf.RoundToInt(seconds).ToString("00");
     }
 }

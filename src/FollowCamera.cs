@@ -23,7 +23,9 @@ public class FollowCamera : MonoBehaviour
     Touch myTouch;
     void OnEnable()
     {
-        target = GameObject.FindGameObjectWithTag("Player").transform;
+        // There may be no player yet (camera switch); LateUpdate looks it up again each frame.
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        target = player != null ? player.transform : null;
     }
 
     void Start()
@@ -52,14 +54,14 @@ public class FollowCamera : MonoBehaviour
         // input
         for (int i = 0; i < Input.touches.Length; i++)
         {
-            switch (Input.touches[0].phase)
+            switch (Input.touches[i].phase)
             {
                 case TouchPhase.Began:
                     isSwipe[0] = true;
                     fingerStartTime[0] = Time.time;
-                    fingerStartPos[0] = Input.touches[0].position;
+                    fingerStartPos[0] = Input.touches[i].position;
                     // Only moves of the finger that began the gesture count.
-                    myTouch.fingerId = Input.touches[0].fingerId;
+                    myTouch.fingerId = Input.touches[i].fingerId;
                     break;
 
                 case TouchPhase.Ended:
@@ -68,11 +70,11 @@ public class FollowCamera : MonoBehaviour
 
                 case TouchPhase.Moved:
                     float gestureTime = Time.time - fingerStartTime[0];
-                    float gestureDist = (Input.touches[0].position - fingerStartPos[0]).magnitude;
+                    float gestureDist = (Input.touches[i].position - fingerStartPos[0]).magnitude;
                     // Needs under 5 seconds and over 100 pixels of travel.
-                    if (isSwipe[0] && gestureTime < maxSwipeTime && gestureDist > minSwipeDist && myTouch.fingerId == Input.touches[0].fingerId)
+                    if (isSwipe[0] && gestureTime < maxSwipeTime && gestureDist > minSwipeDist && myTouch.fingerId == Input.touches[i].fingerId)
                     {
-                        Vector2 dirNorm = (Input.touches[0].position - fingerStartPos[0]);
+                        Vector2 dirNorm = (Input.touches[i].position - fingerStartPos[0]);
                         Vector2 dir = Vector2.zero;
 
 
@@ -119,7 +121,8 @@ public class FollowCamera : MonoBehaviour
                             }
                         }
 
-
+                        // One swipe turns once; the finger must lift and touch again for the next.
+                        isSwipe[0] = false;
                     }
                     break;
             }

@@ -751,11 +751,10 @@ public class GameManager : MonoBehaviour
     private void Update()
     {
 
-        // timeCount is an int, so timeCount / 60 is already whole minutes; 125 shows "2:5", and
-        // seconds get no leading zero.
+        // timeCount is an int, so timeCount / 60 is already whole minutes; 125 shows "2:05".
         float minutes = Mathf.Floor(timeCount / 60);
         float seconds = timeCount % 60;
-        timeText.text = minutes + ":" + Mathf.RoundToInt(seconds);
+        timeText.text = minutes + ":" + Mathf.RoundToInt(seconds).ToString("00");
 
 
         // Runs once when the meter reaches its limit; the faint flag holds it off until the meter is

@@ -58,7 +58,7 @@ public class LevelManager : MonoBehaviour
     public GameObject[] levelImage;
     /// <summary>
     /// Chooses the target of Type(): false writes to MissionTxt, true writes to popUpMissionTxt.
-    /// Type() resets it to false when it ends normally or is cancelled.
+    /// Level() sets it to false, and Type() resets it to false when it ends.
     /// </summary>
     bool missionBtn;
 
@@ -147,7 +147,6 @@ public class LevelManager : MonoBehaviour
             if (exitloop == true)
             {
                 istyping = false;
-                exitloop = false;
                 break;
             }
             if (!missionBtn)
@@ -165,6 +164,14 @@ public class LevelManager : MonoBehaviour
         // The caller tests istyping to decide whether to cancel or start, so it must be false
         // whenever no coroutine is running.
         istyping = false;
+        // A press while this run was typing, up to its last character's delay, cancelled it; the
+        // level that press chose is typed from the start, into the field it chose.
+        if (exitloop)
+        {
+            exitloop = false;
+            StartCoroutine(Type(PlayerPrefs.GetInt("Level")));
+            yield break;
+        }
         missionBtn = false;
     }
 
@@ -183,6 +190,7 @@ public class LevelManager : MonoBehaviour
         PlayerPrefs.SetInt("Level", Lev);
         // Any call, even one with an out-of-range level, enables play().
         play1 = true;
+        missionBtn = false;
        
         Debug.Log(PlayerPrefs.GetInt("Level"));
 
@@ -196,9 +204,8 @@ public class LevelManager : MonoBehaviour
                 audioSource.PlayOneShot(btnClips);
                 levelImage[0].SetActive(true);
 
-                // If a previous sentence is still typing, this only cancels it and starts nothing.
-                // The new mission text therefore appears only on the next press; pressing again
-                // after the cancel is what starts Type(Lev).
+                // If a previous sentence is still typing, this cancels it, and the cancelled run
+                // starts Type(Lev) itself.
                 if (istyping)
                 {
                     exitloop = true;
@@ -654,13 +661,12 @@ public class LevelManager : MonoBehaviour
 
     /// <summary>
     /// Replays the current level's mission text into popUpMissionTxt. The same rule applies as in
-    /// Level(): if typing is in progress, the first press only cancels it.
+    /// Level(): if typing is in progress, the press cancels it and the cancelled run types it.
     /// </summary>
     public void missionCheck()
     {
         // Set before the switch so the Type() started below writes into the popup. If the level
-        // has no case, this flag stays true until some later Type() finishes, so the next Level()
-        // text would also go to the popup.
+        // has no case, this flag stays true until some later Type() finishes or Level() is called.
         missionBtn = true;
         switch (PlayerPrefs.GetInt("Level"))
         {

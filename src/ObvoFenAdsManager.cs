@@ -36,6 +36,7 @@ public class ObvoFenAdsManager : MonoBehaviour
 		else if (_instance != this)
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
+			return;
 		}
 		// Neither call returns a value; the results are set later by CallBackPackageType and
 		// CallBackChannelID.

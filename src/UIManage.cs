@@ -242,8 +242,8 @@ public class UIManage : MonoBehaviour
         completePanel.SetActive(true);
 
         // Stars go by time left against totaltime. With totaltime 120: three stars at 60 or more
-        // left, two from 40 up to 60, one below about 34.3 (120 / 3.5). All three are set each
-        // time so that an earlier result is overwritten.
+        // left, two from 40 up to 60, one below 40. All three are set each time so that an earlier
+        // result is overwritten.
         if (gamemanager.timeCount >= gamemanager.totaltime / 2)
         {
             levelStars[0].SetActive(true);
@@ -257,7 +257,7 @@ public class UIManage : MonoBehaviour
             levelStars[1].SetActive(true);
             levelStars[2].SetActive(false);
         }
-        else if(gamemanager.timeCount < gamemanager.totaltime / (7.0f/2.0f))
+        else
         {
             levelStars[0].SetActive(true);
             levelStars[1].SetActive(false);

@@ -36,7 +36,7 @@ public class GameplayTests
         Assert.False(Active("FailedPanel"));
         Do("wait 2");
         Assert.True(Active("FailedPanel"));
-        Assert.Equal("0:0", Text("FailTime"));
+        Assert.Equal("0:00", Text("FailTime"));
         Assert.Equal("0", Text("YourScore"));
         Assert.Equal("75", Text("BestScore"));
         Assert.Equal(0f, Time.timeScale);
@@ -123,8 +123,7 @@ public class GameplayTests
     [Theory]
     [InlineData(110, 3)]
     [InlineData(109, 2)]
-    [InlineData(72, 0)]
-    [InlineData(62, 1)]
+    [InlineData(72, 1)]
     public void StarsGoByTimeLeft(int timeLeft, int stars)
     {
         Level(0);
@@ -229,13 +228,13 @@ public class GameplayTests
         Assert.True(Active("LoadingPanel"));
         Do("wait 2.1");
         Assert.Equal("GamePlay 3", Engine.sceneName);
-        Assert.Equal("3:0", Text("TimeText"));
+        Assert.Equal("3:00", Text("TimeText"));
         Do("click TextOK");
         FailByTime();
         Do("click FailedRestart");
         Assert.Equal(2, Pref("Restart_Ad_Count"));
         Assert.Equal(2, Pref("Lose_Ad_Count"));
-        Assert.Equal("3:0", Text("TimeText"));
+        Assert.Equal("3:00", Text("TimeText"));
         Do("click TextOK", "click Pause", "click Home");
         Assert.Equal("Menu", Engine.sceneName);
         Assert.Equal(2, Pref("Home_Ad_Count"));
@@ -415,6 +414,13 @@ public class GameplayTests
         Assert.Equal(-10f, camera.position.x, 1);
         Do("swipe up", "swipe left", "wait 3");
         Assert.Equal(0f, camera.eulerAngles.y % 360, 0);
+        // A second finger swipes left while the first rests on the screen.
+        Input.QueueTouches(
+            new[] { new Touch { fingerId = 0, phase = TouchPhase.Began } },
+            new[] { new Touch { fingerId = 0, phase = TouchPhase.Stationary }, new Touch { fingerId = 1, phase = TouchPhase.Began } },
+            new[] { new Touch { fingerId = 0, phase = TouchPhase.Stationary }, new Touch { fingerId = 1, position = new Vector2(-200, 0), phase = TouchPhase.Moved } });
+        Do("wait 3");
+        Assert.Equal(270f, camera.eulerAngles.y, 0);
         Do("axis Mouse X 1", "wait 1");
         Assert.Equal(40f, Obj("LookCamera").transform.eulerAngles.y, 1);
     }
@@ -449,9 +455,7 @@ public class GameplayTests
         Assert.Equal(17, Obj("StoryText").GetComponent<AudioSource>().plays);
         Material belt = Obj("DispenserBelt").GetComponent<Renderer>().material;
         Assert.Equal(Time.time * 0.5f, belt.GetTextureOffset("_MainTex").x, 3);
-        Do("click NextSentence", "wait 1");
-        Assert.Equal("Dialog sentence 1", Text("DialogText"));
-        Do("click NextSentence", "wait 1");
+        Do("click NextSentence", "click NextSentence", "wait 1");
         Assert.Equal("Dialog sentence 2", Text("DialogText"));
         Do("click NextSentence", "wait 1");
         Assert.Equal("", Text("DialogText"));

@@ -40,12 +40,10 @@ public class LevelSelectionTests
         Assert.NotEqual("Mission of level 3", Text("MissionText"));
         Do("wait 1");
         Assert.Equal("Mission of level 3", Text("MissionText"));
-        // A press while typing saves the level but only cancels the typing.
+        // A press while typing starts the new level's mission over.
         Do("click Level4", "click Level2", "wait 1");
         Assert.Equal(2, Pref("Level"));
         Assert.True(Active("Preview2"));
-        Assert.Equal("", Text("MissionText"));
-        Do("click Level2", "wait 1");
         Assert.Equal("Mission of level 2", Text("MissionText"));
     }
 

@@ -163,6 +163,8 @@ namespace UnityEngine
             return co;
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) => coroutines.RemoveAll(co => co.owner == owner);
+
         static bool Advance(Coroutine co)
         {
             if (!co.routine.MoveNext()) return false;

@@ -162,6 +162,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Call(this, methodName));
 
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
+
         public static void print(object message) => Debug.Log(message);
     }
 
