@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -48,11 +47,7 @@ public class IronSource : IronSourceIAgent
 	{
 		_platformAgent = new AndroidAgent();
 		// Keep this name in step with IronSourceEvents.Awake, which sets the same name.
-		GameObject gameObject = new GameObject("MobileController", new Type[1]
-		{
-			typeof(IronSourceEvents)
-		});
-		gameObject.GetComponent<IronSourceEvents>();
+		new GameObject("MobileController", typeof(IronSourceEvents));
 	}
 
 	public void ApplicationPause()

@@ -4,9 +4,9 @@ public class IronSourceEvents : MonoBehaviour
 {
 	private void Awake()
 	{
-		base.gameObject.name = "MobileController";
+		gameObject.name = "MobileController";
 		// Survives scene loads so this object persists after the first scene.
-		Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	/// <summary>

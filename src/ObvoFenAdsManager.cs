@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -21,7 +20,7 @@ public class ObvoFenAdsManager : MonoBehaviour
 
 	private InterstialAdRewardType interstialAdRewardTypeCurrent;
 
-	private FullScreenAdRewardType fullScreenAdRewardTypeTypeCurrent;
+	private FullScreenAdRewardType fullScreenAdRewardTypeCurrent;
 
 	private VedioRewardAdRewardType vedioRewardAdRewardTypeCurrent;
 
@@ -35,14 +34,14 @@ public class ObvoFenAdsManager : MonoBehaviour
 		}
 		else if (_instance != this)
 		{
-			UnityEngine.Object.Destroy(base.gameObject);
+			Destroy(gameObject);
 			return;
 		}
 		// Neither call returns a value; the results are set later by CallBackPackageType and
 		// CallBackChannelID.
 		_instance.CallPackageType();
 		_instance.CallChannelID();
-		UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	private void Start()
@@ -150,7 +149,7 @@ public class ObvoFenAdsManager : MonoBehaviour
 	/// </summary>
 	public void showRewardedVideoAd(VedioRewardAdRewardType enumRewardType = VedioRewardAdRewardType.None)
 	{
-		Debug.Log((object)("激励:" + enumRewardType));
+		Debug.Log("激励:" + enumRewardType);
 		if (packageType != PackageType.AD)
 		{
 			return;
@@ -167,7 +166,7 @@ public class ObvoFenAdsManager : MonoBehaviour
 		Time.timeScale = 1f;
 		// Counts views in PlayerPrefs; a missing key starts from 0.
 		PlayerPrefs.SetInt("观看次视频", PlayerPrefs.GetInt("观看次视频") + 1);
-		Debug.Log((object)("激励:" + vedioRewardAdRewardTypeCurrent));
+		Debug.Log("激励:" + vedioRewardAdRewardTypeCurrent);
 		// None grants nothing. LevelBuff and FrerBuff set the same BuffTime of 20 and differ only
 		// in the reported event.
 		switch (vedioRewardAdRewardTypeCurrent)
@@ -194,7 +193,7 @@ public class ObvoFenAdsManager : MonoBehaviour
 	/// </summary>
 	public void ShowFullScreenAd(FullScreenAdRewardType enumRewardType = FullScreenAdRewardType.None)
 	{
-		fullScreenAdRewardTypeTypeCurrent = enumRewardType;
+		fullScreenAdRewardTypeCurrent = enumRewardType;
 		IronSource.Agent.CallFullScreenAd();
 	}
 
