@@ -130,7 +130,6 @@ public class FollowCamera : MonoBehaviour
         }
 
 
-        var wantedRotationAngle = target.eulerAngles.y;
         var wantedHeight = target.position.y + height;
         var currentRotationAngle = transform.eulerAngles.y;
         var currentHeight = transform.position.y;

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Random = System.Random;
 
 /// <summary>
 /// Runs one level: picks the saved level, places the mother and finish point, turns on that level's
@@ -614,12 +612,12 @@ public class GameManager : MonoBehaviour
 
         // On level 25 timeCount is still 0 here, so totaltime is 0.
         totaltime = timeCount;
-        if ((PlayerPrefs.GetInt("Level") == 25))
+        if (PlayerPrefs.GetInt("Level") == 25)
         {
             // Ticks are 0.7 s apart, so one displayed "second" is shorter than a real one.
             InvokeRepeating("Timer", 1f, 0.7f);
         }
-        if ((PlayerPrefs.GetInt("Level") != 25))
+        if (PlayerPrefs.GetInt("Level") != 25)
         {
             InvokeRepeating("TimeCounter", 1f, 0.7f);
         }
@@ -763,7 +761,7 @@ public class GameManager : MonoBehaviour
         {
             print(hungerS.value);
             uiManage.barfull();
-            uiManage.fillbarText.text = "好好照顾好自己，这样才能做到最好。 \n “一个不照顾自己的母亲是不能照顾她的孩子的”。 \n 请按时吃饭！" + "";
+            uiManage.fillbarText.text = "好好照顾好自己，这样才能做到最好。 \n “一个不照顾自己的母亲是不能照顾她的孩子的”。 \n 请按时吃饭！";
             hungerfaint = true;
             fillbar = 1;
             // With timeScale 0, Invoke and InvokeRepeating stop firing, so meters and the clock
@@ -793,7 +791,7 @@ public class GameManager : MonoBehaviour
         // count-down reaches 0.
         if (PlayerPrefs.GetInt("Level") == 25)
         {
-            if (timeCount >= giventime && timeCount >= giventime)
+            if (timeCount >= giventime)
             {
 
                 // failBool makes Failed() run only once per load, even though the check repeats

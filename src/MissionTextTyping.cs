@@ -31,8 +31,7 @@ public class MissionTextTyping : MonoBehaviour
 
         for (int i = 0; i < str.Length; i += 1)
         {
-            char _char = str[i];
-            txt.text = txt.text + _char;
+            txt.text += str[i];
 
             if (typeSound)
             {

@@ -22,7 +22,7 @@ public class UIManage : MonoBehaviour
 	public CameraShake camshake;
 	public TouchObject touchobj;
     public AudioClip btnClick;
-    public UnityEngine.UI.Button revieveBtn;
+    public Button revieveBtn;
     public GameObject revivePanel;
     public int num;
 	public GameObject reviveBtn;
@@ -168,11 +168,6 @@ public class UIManage : MonoBehaviour
 
             }
 
-        }
-
-        if (gamemanager.timeCount > 5 && gamemanager.timeCount > 20)
-        {
-            _ = gamemanager.timeCount;
         }
 
         // The panel, stars and unlock are applied in CompleteWait. Invoke runs on scaled time, so
