@@ -74,20 +74,20 @@ public class FollowCamera : MonoBehaviour
                     // Needs under 5 seconds and over 100 pixels of travel.
                     if (isSwipe[0] && gestureTime < maxSwipeTime && gestureDist > minSwipeDist && myTouch.fingerId == Input.touches[i].fingerId)
                     {
-                        Vector2 dirNorm = (Input.touches[i].position - fingerStartPos[0]);
+                        Vector2 gestureDelta = Input.touches[i].position - fingerStartPos[0];
                         Vector2 dir = Vector2.zero;
 
 
                         // The longer axis wins, so a diagonal counts as one direction only.
-                        if (Mathf.Abs(dirNorm.x) > Mathf.Abs(dirNorm.y))
+                        if (Mathf.Abs(gestureDelta.x) > Mathf.Abs(gestureDelta.y))
                         {
-                            dir = Vector2.right * Mathf.Sign(dirNorm.x);
+                            dir = Vector2.right * Mathf.Sign(gestureDelta.x);
 
                         }
 
                         else
                         {
-                            dir = Vector2.up * Mathf.Sign(dirNorm.y);
+                            dir = Vector2.up * Mathf.Sign(gestureDelta.y);
                         }
 
                         if (dir.x != 0)

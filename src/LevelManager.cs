@@ -100,8 +100,8 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        int randommcube = Random.Range(0, 100);
-        if (randommcube <= 70)
+        int chance = Random.Range(0, 100);
+        if (chance <= 70)
         {
             ADManager._instance.showInsert();
         }

@@ -113,7 +113,7 @@ public class MilkDispanser : MonoBehaviour
 
             foodMakeBar.SetActive(true);
 
-            Invoke("ControlChangeLevel1919", 4.5f);
+            Invoke("HideCookingWait", 4.5f);
 
             player.GetComponent <PlayerController>().objects[1].SetActive(false);
 
@@ -129,7 +129,7 @@ public class MilkDispanser : MonoBehaviour
         }
     }
    
-    void  ControlChangeLevel1919()
+    void HideCookingWait()
     {
         cookingWaitPanel.SetActive(false);
 

@@ -92,7 +92,7 @@ public class WaterTap : MonoBehaviour
             foodMakeBar.SetActive(true);
             // Runs at 4 seconds, one second after the item swap at 3, so the bar stays visible
             // until the clean item has appeared.
-            Invoke(nameof(ControlChangeLevel1919), 4);
+            Invoke(nameof(HideCookingWait), 4);
             
             StartCoroutine(Tap());
             Invoke(nameof(feeder), 3f);
@@ -106,7 +106,7 @@ public class WaterTap : MonoBehaviour
             player.GetComponent<PlayerController>().water1.SetActive(true);
             cookingWaitPanel.SetActive(true);
             foodMakeBar.SetActive(true);
-            Invoke(nameof(ControlChangeLevel1919), 4);
+            Invoke(nameof(HideCookingWait), 4);
             
             StartCoroutine(Tap());
             Invoke(nameof(pacifier), 3f);
@@ -144,7 +144,7 @@ public class WaterTap : MonoBehaviour
         oneTime = false;
     }
 
-    void ControlChangeLevel1919()
+    void HideCookingWait()
     {
         cookingWaitPanel.SetActive(false);
         foodMakeBar.SetActive(false);

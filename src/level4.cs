@@ -31,8 +31,8 @@ public class level4 : MonoBehaviour
             // Where the mother entered, kept in fields that the shown code does not read again.
             p = player.transform.position;
             r = player.transform.rotation;
-            int a = PlayerPrefs.GetInt("Level");
-            if (a == 4)
+            int level = PlayerPrefs.GetInt("Level");
+            if (level == 4)
             {
                 Debug.Log("hi");
 
