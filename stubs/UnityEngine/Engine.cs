@@ -113,7 +113,7 @@ namespace UnityEngine
                 else if (b.awoken && b.enabled)
                 {
                     Call(b as MonoBehaviour, "OnDisable");
-                    coroutines.RemoveAll(co => co.owner == b);
+                    StopCoroutines(b as MonoBehaviour);
                 }
             }
             foreach (Transform child in go.transform)
